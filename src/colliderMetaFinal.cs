@@ -61,28 +61,28 @@ public class colliderMetaFinal : MonoBehaviour
             if (tiempoColl < tiempo3 && tiempoColl > tiempo2)
             {
                 Estrella1.gameObject.SetActive(true);
-                PlayerPrefs.SetInt("RecordNivel1", 1);
+                PlayerPrefs.SetInt("RecordNivel" + nivel, 1);
 
             }
             else if (tiempoColl < tiempo2 && tiempoColl > tiempo1)
             {
                 Estrella1.gameObject.SetActive(true);
                 Estrella2.gameObject.SetActive(true);
-                PlayerPrefs.SetInt("RecordNivel1", 2);
+                PlayerPrefs.SetInt("RecordNivel" + nivel, 2);
             }
             else if (tiempoColl < tiempo1)
             {
                 Estrella1.gameObject.SetActive(true);
                 Estrella2.gameObject.SetActive(true);
                 Estrella3.gameObject.SetActive(true);
-                PlayerPrefs.SetInt("RecordNivel1", 3);
+                PlayerPrefs.SetInt("RecordNivel" + nivel, 3);
             }
             else
             {
                 Estrella1.gameObject.SetActive(false);
                 Estrella2.gameObject.SetActive(false);
                 Estrella3.gameObject.SetActive(false);
-                PlayerPrefs.SetInt("RecordNivel1", 0);
+                PlayerPrefs.SetInt("RecordNivel" + nivel, 0);
             }
         }
     }
