@@ -97,6 +97,7 @@ public class Nivel
         mov.DirIzq = Escena.Nuevo<Button>();
         mov.DirDer = Escena.Nuevo<Button>();
         mov.DirAlt = Escena.Nuevo<Button>();
+        foreach (Button direccion in new[] { mov.DirIzq, mov.DirDer, mov.DirAlt }) direccion.gameObject.SetActive(false);
         mov.logica = logica;
         mov.txtDado = Escena.Nuevo<Text>();
         mov.txtOpt = Escena.Nuevo<Text>();
