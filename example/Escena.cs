@@ -111,29 +111,34 @@ public class Nivel
     /// <summary>One frame of the level's scripts and of the others given.</summary>
     public void Cuadro(params Component[] otros) => Escena.Cuadro(otros.Prepend(mov).Prepend(logica).ToArray());
 
-    /// <summary>The goal, timed by a Record, with its score panel; salir leads back to "mapa".</summary>
-    public colliderMeta Meta(string nivel, float tiempo1, float tiempo2, float tiempo3)
+    /// <summary>
+    /// A goal, colliderMeta or colliderMetaFinal (the same fields), timed by a Record, with its score
+    /// panel; salir leads back to "mapa".
+    /// </summary>
+    public T Meta<T>(string nivel, float tiempo1, float tiempo2, float tiempo3) where T : MonoBehaviour, new()
     {
-        colliderMeta meta = Escena.Nuevo<colliderMeta>();
-        meta.mapa = "mapa";
-        meta.nivel = nivel;
-        meta.record = Escena.Nuevo<Record>();
-        meta.record.txt_tiempo = Escena.Nuevo<Text>();
-        meta.panel_puntuacion = new GameObject();
-        meta.panel_puntuacion.SetActive(false);
-        meta.tiempo1 = tiempo1;
-        meta.tiempo2 = tiempo2;
-        meta.tiempo3 = tiempo3;
-        meta.Estrella1 = Estrella();
-        meta.Estrella2 = Estrella();
-        meta.Estrella3 = Estrella();
-        meta.salir = Escena.Nuevo<Button>();
-        Escena.Iniciar(meta.record, meta);
+        T meta = Escena.Nuevo<T>();
+        dynamic campos = meta;
+        campos.mapa = "mapa";
+        campos.nivel = nivel;
+        Record record = Escena.Nuevo<Record>();
+        record.txt_tiempo = Escena.Nuevo<Text>();
+        campos.record = record;
+        campos.panel_puntuacion = new GameObject();
+        campos.panel_puntuacion.SetActive(false);
+        campos.tiempo1 = tiempo1;
+        campos.tiempo2 = tiempo2;
+        campos.tiempo3 = tiempo3;
+        campos.Estrella1 = Estrella();
+        campos.Estrella2 = Estrella();
+        campos.Estrella3 = Estrella();
+        campos.salir = Escena.Nuevo<Button>();
+        Escena.Iniciar(record, meta);
         return meta;
     }
 
     /// <summary>A star of the score panel, hidden until the goal shows it.</summary>
-    public static Image Estrella()
+    private static Image Estrella()
     {
         Image estrella = Escena.Nuevo<Image>();
         estrella.gameObject.SetActive(false);

@@ -22,7 +22,7 @@ Paso($"Jugar spent a try: intentos {PlayerPrefs.GetInt("intentos")}");
 
 // Level 1: a straight path of four tiles, then the goal.
 Nivel nivel = new Nivel();
-colliderMeta meta = nivel.Meta("1", 10, 20, 30);
+colliderMeta meta = nivel.Meta<colliderMeta>("1", 10, 20, 30);
 Component[] destinos = new Component[5];
 for (int i = 0; i < 4; i++)
 {

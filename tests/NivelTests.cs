@@ -272,7 +272,7 @@ public class MetaTests : PruebaDeNivel
         PlayerPrefs.SetFloat("record1", 100);
         PlayerPrefs.SetInt("MaxNivel", 1);
         PlayerPrefs.SetInt("intentos", 4);
-        colliderMeta meta = nivel.Meta("1", 10, 20, 30);
+        colliderMeta meta = nivel.Meta<colliderMeta>("1", 10, 20, 30);
         Esperar(5, meta.record, meta);
 
         Escena.Chocar(meta);
@@ -296,7 +296,7 @@ public class MetaTests : PruebaDeNivel
     {
         PlayerPrefs.SetInt("RecordNivel4", 9);
         PlayerPrefs.SetFloat("record4", 1);
-        colliderMeta meta = nivel.Meta("4", 10, 20, 30);
+        colliderMeta meta = nivel.Meta<colliderMeta>("4", 10, 20, 30);
         meta.record.tiempo = tiempo;
         Escena.Chocar(meta);
         Escena.Cuadro(meta);
@@ -317,21 +317,9 @@ public class MetaTests : PruebaDeNivel
         PlayerPrefs.SetInt("intentos", 3);
         PlayerPrefs.SetInt("decision", 1);
         PlayerPrefs.SetFloat("posicionX", 100);
-        colliderMetaFinal meta = Escena.Nuevo<colliderMetaFinal>();
+        colliderMetaFinal meta = nivel.Meta<colliderMetaFinal>("5", 30, 60, 90);
         meta.SiguienteInfierno = 2;
-        meta.mapa = "mapa";
-        meta.nivel = "5";
-        meta.record = Escena.Nuevo<Record>();
         meta.record.tiempo = 20;
-        meta.panel_puntuacion = new GameObject();
-        meta.tiempo1 = 30;
-        meta.tiempo2 = 60;
-        meta.tiempo3 = 90;
-        meta.Estrella1 = Nivel.Estrella();
-        meta.Estrella2 = Nivel.Estrella();
-        meta.Estrella3 = Nivel.Estrella();
-        meta.salir = Escena.Nuevo<Button>();
-        Escena.Iniciar(meta);
 
         Escena.Chocar(meta);
         Escena.Cuadro(meta);
