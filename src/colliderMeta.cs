@@ -24,12 +24,13 @@ public class colliderMeta : MonoBehaviour
     public Button salir;
     private void Start()
     {
-        auxRecord = PlayerPrefs.GetFloat("record" + nivel);
+        auxRecord = PlayerPrefs.GetFloat("record" + nivel, float.MaxValue);
         Button btnSalir = salir.GetComponent<Button>();
         btnSalir.onClick.AddListener(SalirMapa);
     }
     private void OnCollisionEnter(Collision collision)
     {
+        if (VerPuntuacion) return;
         tiempoColl = record.tiempo;
 
         if (auxRecord > record.tiempo)
@@ -40,8 +41,6 @@ public class colliderMeta : MonoBehaviour
         }
         panel_puntuacion.SetActive(true);
         VerPuntuacion = true;
-        // Each contact adds one to both counters; nothing here stops a later contact from adding
-        // again.
         PlayerPrefs.SetInt("MaxNivel", PlayerPrefs.GetInt("MaxNivel") + 1);
         PlayerPrefs.SetInt("intentos", PlayerPrefs.GetInt("intentos") + 1);
     }

@@ -25,12 +25,13 @@ public class colliderMetaFinal : MonoBehaviour
     public Button salir;
     private void Start()
     {
-        auxRecord = PlayerPrefs.GetFloat("record" + nivel);
+        auxRecord = PlayerPrefs.GetFloat("record" + nivel, float.MaxValue);
         Button btnSalir = salir.GetComponent<Button>();
         btnSalir.onClick.AddListener(SalirMapa);
     }
     private void OnCollisionEnter(Collision collision)
     {
+        if (VerPuntuacion) return;
         tiempoColl = record.tiempo;
 
         if (auxRecord > record.tiempo)

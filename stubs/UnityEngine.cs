@@ -180,13 +180,13 @@ namespace UnityEngine
         public static int Range(int min, int max) => generador.Next(min, max);
     }
 
-    /// <summary>Held in memory; a key never set reads 0.</summary>
+    /// <summary>Held in memory; a key never set reads 0, or the default that GetFloat is given.</summary>
     public static class PlayerPrefs
     {
         private static readonly Dictionary<string, object> valores = new Dictionary<string, object>();
 
         public static int GetInt(string key) => valores.TryGetValue(key, out object v) && v is int i ? i : 0;
-        public static float GetFloat(string key) => valores.TryGetValue(key, out object v) && v is float f ? f : 0;
+        public static float GetFloat(string key, float defaultValue = 0) => valores.TryGetValue(key, out object v) && v is float f ? f : defaultValue;
         public static void SetInt(string key, int value) => valores[key] = value;
         public static void SetFloat(string key, float value) => valores[key] = value;
         public static void DeleteAll() => valores.Clear();

@@ -269,12 +269,13 @@ public class MetaTests : PruebaDeNivel
     [Fact]
     public void GoalSavesAFasterTimeScoresRaisesMaxNivelAndSalirLoadsTheMap()
     {
-        PlayerPrefs.SetFloat("record1", 100);
         PlayerPrefs.SetInt("MaxNivel", 1);
         PlayerPrefs.SetInt("intentos", 4);
         colliderMeta meta = nivel.Meta<colliderMeta>("1", 10, 20, 30);
         Esperar(5, meta.record, meta);
 
+        Escena.Chocar(meta);
+        Esperar(20, meta.record, meta);
         Escena.Chocar(meta);
         nivel.Cuadro(meta);
         Assert.Equal(5, PlayerPrefs.GetFloat("record1"), 1);
@@ -322,7 +323,10 @@ public class MetaTests : PruebaDeNivel
         meta.record.tiempo = 20;
 
         Escena.Chocar(meta);
+        meta.record.tiempo = 40;
+        Escena.Chocar(meta);
         Escena.Cuadro(meta);
+        Assert.Equal(20, PlayerPrefs.GetFloat("record5"));
         Assert.Equal(3, PlayerPrefs.GetInt("RecordNivel5"));
         Assert.Equal(1, PlayerPrefs.GetInt("RecordNivel1"));
         Assert.True(meta.Estrella3.gameObject.activeSelf);
